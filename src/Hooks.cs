@@ -390,11 +390,11 @@ namespace SWordPass
                         if (Input.GetKey(data.keys[2]) && data.SWords[data.curSWordIndex].ispoint) return true;
                         else return false;
                     }
-                    // In mode 0 one key is shared by three gestures on different pages, so this is
-                    // true if any of them is a point gesture, whatever page is current.
+                    // In mode 0 one key is shared by three gestures on different pages, so only the
+                    // one on the current page counts.
                     foreach (var word in data.SWords)
                     {
-                        if (word.ispoint && Input.GetKey(word.key)) return true;
+                        if (word.ispoint && word.menu == data.curMenu && Input.GetKey(word.key)) return true;
                     }
                     return false;
                 case 2:
@@ -405,7 +405,7 @@ namespace SWordPass
                     }
                     foreach (var word in Swordvar.GetOrCreateValue(self).SWords)
                     {
-                        if (!word.ispoint && Input.GetKey(word.key)) return true;
+                        if (!word.ispoint && word.menu == data.curMenu && Input.GetKey(word.key)) return true;
                     }
                     return false;
                 default:
@@ -651,7 +651,7 @@ namespace SWordPass
                     label.color = jollyHud.playerColor;
 
                     // Fades in or out by 0.1 per frame, so a full fade takes ten frames.
-                    if (!self.dead && self.SWording() && label.alpha < 1) label.alpha += .1f;
+                    if (!self.dead && self.SWording()) { if (label.alpha < 1) label.alpha += .1f; }
                     else if (label.alpha > 0) label.alpha -= .1f;
                 }
                 else label.alpha = 0f;
