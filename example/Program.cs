@@ -40,7 +40,7 @@ static class Program
         foreach (var tab in options.Tabs)
         {
             Console.WriteLine($"Tab {tab.name}");
-            var labels = tab.items.OfType<OpLabel>().Where(item => item is not OpKeyBinder).Select(label => label.text);
+            var labels = tab.items.OfType<OpLabel>().Select(label => label.text);
             Console.WriteLine("  labels: " + string.Join(" | ", labels));
             var binders = tab.items.OfType<OpKeyBinder>().Select(binder => binder.cfgEntry.key).ToArray();
             if (binders.Length > 0) Console.WriteLine("  key binders: " + string.Join(" ", binders));

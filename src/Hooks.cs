@@ -124,6 +124,13 @@ namespace SWordPass
                 }
             };
 
+            On.RainWorldGame.ShutDownProcess += (orig, self) =>
+            {
+                orig(self);
+                // The list belongs to its game, so it leaves the stage when the game ends.
+                if (Menuhud.TryGetValue(self, out var menuhud)) menuhud.menu.RemoveFromContainer();
+            };
+
         }
 
         /// <summary>

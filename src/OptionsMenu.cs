@@ -549,7 +549,7 @@ namespace SWordPass
                 // from y 440 down to 40) and three column "menu" keys (menu1 to menu3, at x 235,
                 // 355 and 475). Each row key lines up with one label row, and each menu key sits
                 // above a grid column.
-                UIelementArray2 = UIelementArray2.Concat(new[]
+                UIelementArray2 = UIelementArray2.Concat(new UIelement[]
                 {
                     new OpLabel(new Vector2(70, 490), new Vector2(150, 1), "Keys", FLabelAlignment.Left),
                     new OpLabel(new Vector2(140, 510), new Vector2(150, 1), "Menus", FLabelAlignment.Left),
@@ -605,7 +605,7 @@ namespace SWordPass
             else if (config_player1_mode.Value == 1)//Controller mode
             {
                 //			・items
-                UIelementArray2 = UIelementArray2.Concat(new[]
+                UIelementArray2 = UIelementArray2.Concat(new UIelement[]
                 {
                     //			・Previous Label
                     new OpLabel(280, 345, "Previous Slugsign"),
@@ -626,7 +626,7 @@ namespace SWordPass
             else//QoL mode
             {
                 //			・items
-                UIelementArray2 = UIelementArray2.Concat(new[]
+                UIelementArray2 = UIelementArray2.Concat(new UIelement[]
                 {
 			        //			・question Key
                     new OpKeyBinder(player1_question, new Vector2(25, 500), new Vector2(20, 20), true),
@@ -832,7 +832,7 @@ namespace SWordPass
                 tab3.AddItems(keypad2);
                 tab3.AddItems(keypad2Container);
 
-                UIelementArray3 = UIelementArray3.Concat(new[]
+                UIelementArray3 = UIelementArray3.Concat(new UIelement[]
                 {
                     new OpLabel(new Vector2(70, 490), new Vector2(150, 1), "Keys", FLabelAlignment.Left),
                     new OpLabel(new Vector2(140, 510), new Vector2(150, 1), "Menus", FLabelAlignment.Left),
@@ -888,7 +888,7 @@ namespace SWordPass
             else if (config_player2_mode.Value == 1)//Controller mode
             {
                 //			・items
-                UIelementArray3 = UIelementArray3.Concat(new[]
+                UIelementArray3 = UIelementArray3.Concat(new UIelement[]
                 {
                     //			・Previous Label
                     new OpLabel(280, 345, "Previous Slugsign"),
@@ -909,7 +909,7 @@ namespace SWordPass
             else//QoL mode
             {
                 //			・items
-                UIelementArray3 = UIelementArray3.Concat(new[]
+                UIelementArray3 = UIelementArray3.Concat(new UIelement[]
                 {
 			        //			・question Key
                     new OpKeyBinder(player2_question, new Vector2(25, 500), new Vector2(20, 20), true),
@@ -1113,7 +1113,7 @@ namespace SWordPass
                 tab4.AddItems(keypad3);
                 tab4.AddItems(keypad3Container);
 
-                UIelementArray4 = UIelementArray4.Concat(new[]
+                UIelementArray4 = UIelementArray4.Concat(new UIelement[]
                 {
                     new OpLabel(new Vector2(70, 490), new Vector2(150, 1), "Keys", FLabelAlignment.Left),
                     new OpLabel(new Vector2(140, 510), new Vector2(150, 1), "Menus", FLabelAlignment.Left),
@@ -1169,7 +1169,7 @@ namespace SWordPass
             else if (config_player3_mode.Value == 1)//Controller mode
             {
                 //			・items
-                UIelementArray4 = UIelementArray4.Concat(new[]
+                UIelementArray4 = UIelementArray4.Concat(new UIelement[]
                 {
                     //			・Previous Label
                     new OpLabel(280, 345, "Previous Slugsign"),
@@ -1190,7 +1190,7 @@ namespace SWordPass
             else//QoL mode
             {
                 //			・items
-                UIelementArray4 = UIelementArray4.Concat(new[]
+                UIelementArray4 = UIelementArray4.Concat(new UIelement[]
                 {
 			        //			・question Key
                     new OpKeyBinder(player3_question, new Vector2(25, 500), new Vector2(20, 20), true),
@@ -1394,7 +1394,7 @@ namespace SWordPass
                 tab5.AddItems(keypad4);
                 tab5.AddItems(keypad4Container);
 
-                UIelementArray5 = UIelementArray5.Concat(new[]
+                UIelementArray5 = UIelementArray5.Concat(new UIelement[]
                 {
                     new OpLabel(new Vector2(70, 490), new Vector2(150, 1), "Keys", FLabelAlignment.Left),
                     new OpLabel(new Vector2(140, 510), new Vector2(150, 1), "Menus", FLabelAlignment.Left),
@@ -1450,7 +1450,7 @@ namespace SWordPass
             else if (config_player4_mode.Value == 1)//Controller mode
             {
                 //			・items
-                UIelementArray5 = UIelementArray5.Concat(new[]
+                UIelementArray5 = UIelementArray5.Concat(new UIelement[]
                 {
                     //			・Previous Label
                     new OpLabel(280, 345, "Previous Slugsign"),
@@ -1471,7 +1471,7 @@ namespace SWordPass
             else//QoL mode
             {
                 //			・items
-                UIelementArray5 = UIelementArray5.Concat(new[]
+                UIelementArray5 = UIelementArray5.Concat(new UIelement[]
                 {
 			        //			・question Key
                     new OpKeyBinder(player4_question, new Vector2(25, 500), new Vector2(20, 20), true),

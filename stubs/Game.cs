@@ -107,6 +107,8 @@ public class RainWorldGame
         On.RainWorldGame.RunCtor(this, manager, (self, pm) => self.rainWorld = pm.rainWorld);
 
     public void Update() => On.RainWorldGame.RunUpdate(this, self => { });
+
+    public void ShutDownProcess() => On.RainWorldGame.RunShutDownProcess(this, self => { });
 }
 
 public class RainWorld

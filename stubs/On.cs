@@ -51,15 +51,21 @@ namespace On
         public delegate void hook_ctor(orig_ctor orig, global::RainWorldGame self, global::ProcessManager manager);
         public delegate void orig_Update(global::RainWorldGame self);
         public delegate void hook_Update(orig_Update orig, global::RainWorldGame self);
+        public delegate void orig_ShutDownProcess(global::RainWorldGame self);
+        public delegate void hook_ShutDownProcess(orig_ShutDownProcess orig, global::RainWorldGame self);
 
         public static event hook_ctor ctor;
         public static event hook_Update Update;
+        public static event hook_ShutDownProcess ShutDownProcess;
 
         internal static void RunCtor(global::RainWorldGame self, global::ProcessManager manager, orig_ctor body) =>
             HookChain.Wrap(ctor, body, (hook, next) => (s, m) => hook(next, s, m))(self, manager);
 
         internal static void RunUpdate(global::RainWorldGame self, orig_Update body) =>
             HookChain.Wrap(Update, body, (hook, next) => s => hook(next, s))(self);
+
+        internal static void RunShutDownProcess(global::RainWorldGame self, orig_ShutDownProcess body) =>
+            HookChain.Wrap(ShutDownProcess, body, (hook, next) => s => hook(next, s))(self);
     }
 
     public static class RainWorld

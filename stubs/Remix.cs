@@ -72,13 +72,11 @@ namespace Menu.Remix.MixedUI
         }
     }
 
-    // A key binder is a button labelled with its key, so a list of labels and binders is a list of
-    // labels.
-    public class OpKeyBinder : OpLabel
+    public class OpKeyBinder : UIelement
     {
         public readonly Configurable<KeyCode> cfgEntry;
 
-        public OpKeyBinder(Configurable<KeyCode> config, Vector2 pos, Vector2 size, bool collisionCheck = true) : base(pos, size, config.Value.ToString())
+        public OpKeyBinder(Configurable<KeyCode> config, Vector2 pos, Vector2 size, bool collisionCheck = true)
         {
             cfgEntry = config;
         }

@@ -75,6 +75,11 @@ public class HudTests
         play.Frame();
         Assert.Equal(0f, play.menu.alpha, 3);
 
+        // Ending the game takes its list off the stage, even mid-fade.
+        play.Frame(KeyCode.B);
+        play.game.ShutDownProcess();
+        Assert.DoesNotContain(play.menu, Futile.stage._childNodes);
+
         var off = new Play(mode: 2, menuHud: false);
         off.Bind("yes", KeyCode.A);
         off.Start();
