@@ -313,18 +313,18 @@ internal struct Anim {
 		Vector2 vector = Vector2.zero;
 		// Every object in the room is checked, and a later matching player overwrites the vector
 		// from an earlier one.
-		foreach (List<PhysicalObject> vector2 in self.room.physicalObjects) {
-			foreach (PhysicalObject t in vector2) {
+		foreach (List<PhysicalObject> layer in self.room.physicalObjects) {
+			foreach (PhysicalObject t in layer) {
 				// The probe point sits 8 units from the first body chunk, toward the throw
 				// direction.
-				Vector2 vector3 = self.bodyChunks[0].pos;
+				Vector2 probe = self.bodyChunks[0].pos;
 				if (self.ThrowDirection < 0)
-					vector3.x -= 8;
+					probe.x -= 8;
 				else
-					vector3.x += 8;
+					probe.x += 8;
 				// Matches only another player whose first chunk is within its radius plus 8 of the
 				// probe point.
-				if (t is Player && (t as Player).playerState.playerNumber != self.playerState.playerNumber && RWCustom.Custom.DistLess(vector3, t.bodyChunks[0].pos,
+				if (t is Player && (t as Player).playerState.playerNumber != self.playerState.playerNumber && RWCustom.Custom.DistLess(probe, t.bodyChunks[0].pos,
 					t.bodyChunks[0].rad + 8)) {
 					if (val.SWordCyc < 7) {
 						vector = t.bodyChunks[0].pos - self.bodyChunks[0].pos;

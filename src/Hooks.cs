@@ -647,14 +647,14 @@ namespace SWordPass
                 {
                     // Both points are raised 40 px before clamping. The label takes its x from the
                     // body and its y from the target plus 20.
-                    Vector2 vector = Vector2.Lerp(this.lastBodyPos, this.bodyPos, timeStacker) + new Vector2(0.01f, 40f);
-                    Vector2 vector2 = Vector2.Lerp(this.lastTargetPos, this.targetPos, timeStacker) + new Vector2(0.01f, 40f);
-                    vector = this.ClampScreenEdge(vector);
-                    vector2 = this.ClampScreenEdge(vector2);//neither config area nor label should be above screen
+                    Vector2 bodyPoint = Vector2.Lerp(this.lastBodyPos, this.bodyPos, timeStacker) + new Vector2(0.01f, 40f);
+                    Vector2 targetPoint = Vector2.Lerp(this.lastTargetPos, this.targetPos, timeStacker) + new Vector2(0.01f, 40f);
+                    bodyPoint = this.ClampScreenEdge(bodyPoint);
+                    targetPoint = this.ClampScreenEdge(targetPoint);//neither config area nor label should be above screen
                     Player self = jollyHud.RealizedPlayer;
                     label.alignment = FLabelAlignment.Center;
-                    label.x = vector.x;
-                    label.y = vector2.y + 20;
+                    label.x = bodyPoint.x;
+                    label.y = targetPoint.y + 20;
                     label.color = jollyHud.playerColor;
 
                     // Fades in or out by 0.1 per frame, so a full fade takes ten frames.

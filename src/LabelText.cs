@@ -83,8 +83,8 @@ internal struct LabelText {
 	internal static String FivePebbles(Player n) {
 		// Range over ints excludes the upper bound, so 0 comes up with a chance of 1 in 100 on
 		// each call. Because the roll happens on every call, the label can change between frames.
-		int things = UnityEngine.Random.Range(0, 100);
-		if (things == 0)
+		int roll = UnityEngine.Random.Range(0, 100);
+		if (roll == 0)
 			return "Catboy";
 		else
 			return "Five pebbles";
