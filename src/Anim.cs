@@ -303,10 +303,8 @@ internal struct Anim {
 		return vector;
 	}
 	internal static Vector2 Me(Player self) {
-		SWordVar val = Swordvar.GetOrCreateValue(self);
-		// Always points straight up; the counter is read but never changes the result.
-		Vector2 vector = Vector2.up;
-		return vector;
+		// Always points straight up; the counter plays no part.
+		return Vector2.up;
 	}
 	internal static Vector2 You(Player self) {
 		SWordVar val = Swordvar.GetOrCreateValue(self);

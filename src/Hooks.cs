@@ -410,7 +410,7 @@ namespace SWordPass
                         if (Input.GetKey(data.keys[2]) && !data.SWords[data.curSWordIndex].ispoint) return true;
                         else return false;
                     }
-                    foreach (var word in Swordvar.GetOrCreateValue(self).SWords)
+                    foreach (var word in data.SWords)
                     {
                         if (!word.ispoint && word.menu == data.curMenu && Input.GetKey(word.key)) return true;
                     }
@@ -557,11 +557,9 @@ namespace SWordPass
         internal static void AssignMenuByID(ref SWord word)
         {
             int id = word.ID;
-            int menu=0;
             // Both branches give ID % 3, so the page is 0, 1 or 2. ID 7 lands on page 1, and
             // together with the key rule each key/page pair names one gesture.
-            menu = id % 3 == 0 ? 0 : id % 3;
-            word.menu = menu;
+            word.menu = id % 3 == 0 ? 0 : id % 3;
         }
 
         /// <summary>
@@ -583,16 +581,16 @@ namespace SWordPass
                 ID = iD;
                 name = n;
                 ispoint = false;
-                nonpointanimation = new Action<Player>(animMethod);
-                gettext = new Func<Player, string>(labelTextmethod);
+                nonpointanimation = animMethod;
+                gettext = labelTextmethod;
             }
             public SWord(int iD, string n, Func<Player, Vector2> animMethod, Func<Player, string> labelTextmethod)
             {
                 ID = iD;
                 name = n;
                 ispoint = true;
-                pointanimation = new Func<Player, Vector2>(animMethod);
-                gettext = new Func<Player, string>(labelTextmethod);
+                pointanimation = animMethod;
+                gettext = labelTextmethod;
             }
             public SWord()
             {
@@ -600,7 +598,7 @@ namespace SWordPass
                 // empty.
                 ID = -1;
                 ispoint = false;
-                gettext = new Func<Player, string>(_ => "");
+                gettext = _ => "";
             }
             public Vector2 play(Player player)
             {
